@@ -30,7 +30,7 @@ namespace norbetix
                 {
                     this.objActEx.GetDisplayURL_ErrHdlr(ref sTabName, ref exception);
                 }
-                base.FillMessageObject("velleno_u_cdcnrev : GetDisplayURL(sTabName = \"" + sTabName + "\")", "ILBO0018", exception.Message);
+                this.FillMessageObject("velleno_u_cdcnrev : GetDisplayURL(sTabName = \"" + sTabName + "\")", "ILBO0018", exception.Message);
                 throw new Exception(exception.Message, exception);
             }
         }

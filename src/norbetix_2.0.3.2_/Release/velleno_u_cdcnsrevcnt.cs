@@ -1636,7 +1636,7 @@ namespace norbetix
 				XmlElement nodeScreen,nodeTableInfo,nodeControlInfo;
 				ISessionManager oSessMgr =  (ISessionManager)HttpContext.Current.Session["SessionManager"];
 				IContext oContext =  oSessMgr.GetContextObject();
-				IGlobalVariable oGlobVar =  oSessMgr.GetAuthorizedInfoObject();
+				IAuthorizedActivitiesAndOULists oGlobVar =  oSessMgr.GetAuthorizedInfoObject();
 				nodeScreen = xDoc.CreateElement("ii");
                 nodeScreenInfo.AppendChild ((XmlNode)nodeScreen);
                 nodeScreen.SetAttribute("dst","0");                                    

@@ -217,7 +217,7 @@ namespace norbetix
 						string tskstdclinkURL = string.Empty;
 						if (bCE == true)
 						{
-							oCE.ExecuteCETask(this, "norbetix", "velleno_u_cdcnrev", reqState.Control, reqState.EventDetails, out tskstdclinkURL);
+							oCE.ExecuteCETask(this, "norbetix", "velleno_u_cdcnrev", reqState.Control, reqState.EventDetails, ref tskstdclinkURL);
 							objVWResponseState.TargetURL = tskstdclinkURL;
 						}
 						return true;
@@ -228,7 +228,7 @@ namespace norbetix
 
 							SetContextValue("ICT_DYNAMIC_EVENTNAME", m_conitk_select_link.GetControlValue("itk_select_link_hv"));
 
-							oDlink.ExecuteDynamicLinkTask("norbetix", "velleno_u_cdcnrev", reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty,  out tskstdlinkURL);
+							oDlink.ExecuteDynamicLinkTask("norbetix", "velleno_u_cdcnrev", reqState.Control, m_conitk_select_link.GetControlValue("itk_select_link_hv"), string.Empty,  ref tskstdlinkURL);
 							objVWResponseState.TargetURL = tskstdlinkURL;
 						}
 						return true;							
