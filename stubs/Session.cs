@@ -90,9 +90,9 @@ namespace Ramco.VW.RT.Web.Core
     /// <summary>Moves a link's exports from the source screen into the target screen.</summary>
     public class DataBroker : IDataBroker
     {
-        private class Export { public string DataItem, ILBO, ControlID, ViewName; }
+        public class Export { public string DataItem, ILBO, ControlID, ViewName; }
 
-        private class Link
+        public class Link
         {
             public string TargetActivity, TargetILBO, LinkID;
             public bool Delivered;
@@ -101,6 +101,9 @@ namespace Ramco.VW.RT.Web.Core
 
         private readonly CActivity activity;
         private readonly List<Link> links = new List<Link>();
+
+        /// <summary>The links subscribed so far, oldest first.</summary>
+        public IReadOnlyList<Link> Links => links;
 
         public DataBroker(CActivity activity) => this.activity = activity;
 
