@@ -20,13 +20,8 @@ namespace Ramco.VW.RT.Web.Controls
         private readonly Dictionary<string, string> values = new Dictionary<string, string>();
 
         public string ID { get; private set; }
-        public ControlType Type { get; private set; }
 
-        public void SetIdentity(string sID, ControlType type)
-        {
-            ID = sID;
-            Type = type;
-        }
+        public void SetIdentity(string sID, ControlType type) => ID = sID;
 
         public void AddView(string sViewName, bool bVisible, string sDataType, string sFormat, string sPrecision)
         {
@@ -78,7 +73,7 @@ namespace Ramco.VW.RT.Web.Controls
 
         public void AddListItem(string sViewName, long lIndex, string sText) => listItems.Add(new KeyValuePair<string, string>(sViewName, sText));
 
-        public IList<string> GetListItems(string sViewName) => listItems.FindAll(item => item.Key == sViewName).ConvertAll(item => item.Value);
+        private IList<string> GetListItems(string sViewName) => listItems.FindAll(item => item.Key == sViewName).ConvertAll(item => item.Value);
 
         public void ClearList(string sViewName) => listItems.RemoveAll(item => item.Key == sViewName);
 
