@@ -564,9 +564,9 @@ namespace norbetix
 						m_contxtreportid.SetControlValue("txtreportid", strpopup);
 						m_contxtreportparamvalue.SetControlValue("txtreportparamvalue", strEmployees);
 						m_contxtreportpath.SetControlValue("txtreportpath", strEvent);
-						objDataBroker.SubscribeData(lSubscriptionID, "reportid", FlowAttribute.None, false, "velleno_u_cdcnrev", "txtreportid", "txtreportid");
-						objDataBroker.SubscribeData(lSubscriptionID, "reportparamvalue", FlowAttribute.None, false, "velleno_u_cdcnrev", "txtreportparamvalue", "txtreportparamvalue");
-						objDataBroker.SubscribeData(lSubscriptionID, "reportpath", FlowAttribute.None, false, "velleno_u_cdcnrev", "txtreportpath", "txtreportpath");
+						objDataBroker.SubscribeData(lSubscriptionID, "reportid", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "txtreportid", "txtreportid");
+						objDataBroker.SubscribeData(lSubscriptionID, "reportparamvalue", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "txtreportparamvalue", "txtreportparamvalue");
+						objDataBroker.SubscribeData(lSubscriptionID, "reportpath", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "txtreportpath", "txtreportpath");
 
 						sTargetURL = objSOL.LaunchScreenObject("ezreports","ezreports","norbetix","velleno_u_cdcnrev",sControlID);
 						bResult = true;
@@ -632,9 +632,9 @@ namespace norbetix
 
 						objContext.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
 						lSubscriptionID = objDataBroker.SubscribeLink("norbetix", "velleno_u_cdcnrev", "cdcnadddcn", "cdcnaddaccinfomain", "711");
-						objDataBroker.SubscribeData(lSubscriptionID, "guid", FlowAttribute.None, false, "velleno_u_cdcnrev", "hdnguid", "hdnguid");
-						objDataBroker.SubscribeData(lSubscriptionID, "hdnnotenumber", FlowAttribute.None, false, "velleno_u_cdcnrev", "dspdocumentno", "dspdocumentno");
-						objDataBroker.SubscribeData(lSubscriptionID, "hdnnotetype", FlowAttribute.None, false, "velleno_u_cdcnrev", "dspdoctype", "dspdoctype");
+						objDataBroker.SubscribeData(lSubscriptionID, "guid", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "hdnguid", "hdnguid");
+						objDataBroker.SubscribeData(lSubscriptionID, "hdnnotenumber", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "dspdocumentno", "dspdocumentno");
+						objDataBroker.SubscribeData(lSubscriptionID, "hdnnotetype", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "dspdoctype", "dspdoctype");
 
 						sTargetURL = objSOL.LaunchScreenObject("cdcnadddcn","cdcnaddaccinfomain","norbetix","velleno_u_cdcnrev",sControlID);
 						bResult = true;
@@ -644,14 +644,14 @@ namespace norbetix
 
 						objContext.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
 						lSubscriptionID = objDataBroker.SubscribeLink("norbetix", "velleno_u_cdcnrev", "velleno_cdcnadddcn", "velleno_cdcnaddaccmain", "335055");
-						objDataBroker.SubscribeData(lSubscriptionID, "doctype", FlowAttribute.None, false, "velleno_u_cdcnrev", "dspdoctype", "dspdoctype");
-						objDataBroker.SubscribeData(lSubscriptionID, "documentno", FlowAttribute.None, false, "velleno_u_cdcnrev", "dspdocumentno", "dspdocumentno");
-						objDataBroker.SubscribeData(lSubscriptionID, "financebook", FlowAttribute.None, false, "velleno_u_cdcnrev", "dspfinancebook", "dspfinancebook");
-						objDataBroker.SubscribeData(lSubscriptionID, "guid", FlowAttribute.None, false, "velleno_u_cdcnrev", "hdnguid", "hdnguid");
-						objDataBroker.SubscribeData(lSubscriptionID, "hidden_control1", FlowAttribute.None, false, "velleno_u_cdcnrev", "hdnhidden_control1", "hdnhidden_control1");
-						objDataBroker.SubscribeData(lSubscriptionID, "hidden_control2", FlowAttribute.None, false, "velleno_u_cdcnrev", "dspschemecode", "dspschemecode");
-						objDataBroker.SubscribeData(lSubscriptionID, "ouinstid", FlowAttribute.None, false, "velleno_u_cdcnrev", "hdnouinstid", "hdnouinstid");
-						objDataBroker.SubscribeData(lSubscriptionID, "purpose", FlowAttribute.None, false, "velleno_u_cdcnrev", "dsppurpose", "dsppurpose");
+						objDataBroker.SubscribeData(lSubscriptionID, "doctype", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "dspdoctype", "dspdoctype");
+						objDataBroker.SubscribeData(lSubscriptionID, "documentno", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "dspdocumentno", "dspdocumentno");
+						objDataBroker.SubscribeData(lSubscriptionID, "financebook", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "dspfinancebook", "dspfinancebook");
+						objDataBroker.SubscribeData(lSubscriptionID, "guid", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "hdnguid", "hdnguid");
+						objDataBroker.SubscribeData(lSubscriptionID, "hidden_control1", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "hdnhidden_control1", "hdnhidden_control1");
+						objDataBroker.SubscribeData(lSubscriptionID, "hidden_control2", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "dspschemecode", "dspschemecode");
+						objDataBroker.SubscribeData(lSubscriptionID, "ouinstid", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "hdnouinstid", "hdnouinstid");
+						objDataBroker.SubscribeData(lSubscriptionID, "purpose", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "dsppurpose", "dsppurpose");
 
 						sTargetURL = objSOL.LaunchScreenObject("velleno_cdcnadddcn","velleno_cdcnaddaccmain","norbetix","velleno_u_cdcnrev",sControlID);
 						bResult = true;

@@ -58,9 +58,9 @@ namespace norbetix
 						this.m_contxtreportid.SetControlValue("txtreportid",sReportID);
 						this.m_contxtreportparamvalue.SetControlValue("txtreportparamvalue",sReportParamValue);
 						this.m_contxtreportpath.SetControlValue("txtreportpath",sReportPath);
-						dataBroker.SubscribeData(hSession,"reportid",FlowAttribute.Updated,false,"velleno_u_cdcnrev","txtreportid","txtreportid");
-						dataBroker.SubscribeData(hSession,"reportparamvalue",FlowAttribute.Updated,false,"velleno_u_cdcnrev","txtreportparamvalue","txtreportparamvalue");
-						dataBroker.SubscribeData(hSession,"reportpath",FlowAttribute.Updated,false,"velleno_u_cdcnrev","txtreportpath","txtreportpath");
+						dataBroker.SubscribeData(hSession,"reportid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportid","txtreportid");
+						dataBroker.SubscribeData(hSession,"reportparamvalue",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportparamvalue","txtreportparamvalue");
+						dataBroker.SubscribeData(hSession,"reportpath",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportpath","txtreportpath");
 						reqState.SetTraversal("ezreports", "ezreports", "norbetix", "velleno_u_cdcnrev");
 						return screenLauncher.BeginLaunchScreenObject(cb, reqState);
 					case "cdcmainsndocumetr":
@@ -104,9 +104,9 @@ namespace norbetix
 										"cdcnadddcn",
 										"cdcnaddaccinfomain",
 										"711");
-						dataBroker.SubscribeData(hSession,"guid",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "hdnguid","hdnguid");
-						dataBroker.SubscribeData(hSession,"hdnnotenumber",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "dspdocumentno","dspdocumentno");
-						dataBroker.SubscribeData(hSession,"hdnnotetype",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "dspdoctype","dspdoctype");
+						dataBroker.SubscribeData(hSession,"guid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnguid","hdnguid");
+						dataBroker.SubscribeData(hSession,"hdnnotenumber",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdocumentno","dspdocumentno");
+						dataBroker.SubscribeData(hSession,"hdnnotetype",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdoctype","dspdoctype");
 						reqState.SetTraversal("cdcnadddcn", "cdcnaddaccinfomain", "norbetix", "velleno_u_cdcnrev");
 						return screenLauncher.BeginLaunchScreenObject(cb, reqState);
 					case "cdcmainsnviewaclk":
@@ -116,14 +116,14 @@ namespace norbetix
 										"velleno_cdcnadddcn",
 										"velleno_cdcnaddaccmain",
 										"335055");
-						dataBroker.SubscribeData(hSession,"doctype",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "dspdoctype","dspdoctype");
-						dataBroker.SubscribeData(hSession,"documentno",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "dspdocumentno","dspdocumentno");
-						dataBroker.SubscribeData(hSession,"financebook",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "dspfinancebook","dspfinancebook");
-						dataBroker.SubscribeData(hSession,"guid",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "hdnguid","hdnguid");
-						dataBroker.SubscribeData(hSession,"hidden_control1",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "hdnhidden_control1","hdnhidden_control1");
-						dataBroker.SubscribeData(hSession,"hidden_control2",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "dspschemecode","dspschemecode");
-						dataBroker.SubscribeData(hSession,"ouinstid",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "hdnouinstid","hdnouinstid");
-						dataBroker.SubscribeData(hSession,"purpose",FlowAttribute.Updated,false,"velleno_u_cdcnrev", "dsppurpose","dsppurpose");
+						dataBroker.SubscribeData(hSession,"doctype",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdoctype","dspdoctype");
+						dataBroker.SubscribeData(hSession,"documentno",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdocumentno","dspdocumentno");
+						dataBroker.SubscribeData(hSession,"financebook",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspfinancebook","dspfinancebook");
+						dataBroker.SubscribeData(hSession,"guid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnguid","hdnguid");
+						dataBroker.SubscribeData(hSession,"hidden_control1",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnhidden_control1","hdnhidden_control1");
+						dataBroker.SubscribeData(hSession,"hidden_control2",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspschemecode","dspschemecode");
+						dataBroker.SubscribeData(hSession,"ouinstid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnouinstid","hdnouinstid");
+						dataBroker.SubscribeData(hSession,"purpose",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dsppurpose","dsppurpose");
 						reqState.SetTraversal("velleno_cdcnadddcn", "velleno_cdcnaddaccmain", "norbetix", "velleno_u_cdcnrev");
 						return screenLauncher.BeginLaunchScreenObject(cb, reqState);
 						

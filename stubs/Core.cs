@@ -5,7 +5,7 @@ using Ramco.VW.RT.State;
 
 namespace Ramco.VW.RT.Web.Core
 {
-    public enum FlowAttribute { INPUT, OUTPUT, INOUT, BOTH = INOUT, In = INOUT, None = INPUT, Persistent = OUTPUT, Updated = INPUT }
+    public enum FlowAttribute { INPUT, OUTPUT, INOUT, BOTH = INOUT }
 
     public enum TransferDirection { INPUT, InputOutput }
 
