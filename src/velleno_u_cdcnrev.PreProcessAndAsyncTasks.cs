@@ -77,7 +77,7 @@ namespace norbetix
 										// Service Name
 										reqState.ServiceName = "cdcrevsrdocume";
 										// Service Transaction Scope
-										reqState.TransactionScope = 0;
+										reqState.TransactionScope = VWTransScope.TASK;
 									
 						return BeginExecuteService(cb, reqState);
 					case "cdcmainsnreveretr":
@@ -94,7 +94,7 @@ namespace norbetix
 										// Service Name
 										reqState.ServiceName = "cdcrevsrrevere";
 										// Service Transaction Scope
-										reqState.TransactionScope = 0;
+										reqState.TransactionScope = VWTransScope.TASK;
 									
 						return BeginExecuteService(cb, reqState);
 					case "cdcmainsnaccounlk":
@@ -566,7 +566,7 @@ namespace norbetix
 					// Service Name
 					reqState.ServiceName = "cdcrevsrinit";
 					// Service Transaction Scope
-					reqState.TransactionScope = 2;
+					reqState.TransactionScope = VWTransScope.SEGMENT;
                 return BeginExecuteService(cb, reqState);
 			}
             catch (Exception e)
@@ -677,7 +677,7 @@ namespace norbetix
 					// Service Name
 					reqState.ServiceName = "cdcrevsrfet";
 					// Service Transaction Scope
-					reqState.TransactionScope = 2;
+					reqState.TransactionScope = VWTransScope.SEGMENT;
                 return BeginExecuteService(cb, reqState);
 			}
             catch (Exception e)
