@@ -15,8 +15,8 @@ namespace norbetix
         /// <summary>
         /// ILBO Instance variable
         /// </summary>
-        private velleno_u_cdcnrev m_oims_u_cdcnrev;
-        private velleno_u_cdcnsrev m_oims_u_cdcnsrev;
+        private velleno_u_cdcnrev m_ovelleno_u_cdcnrev;
+        private velleno_u_cdcnsrev m_ovelleno_u_cdcnsrev;
         #endregion
 
         #region Context Objects
@@ -30,8 +30,8 @@ namespace norbetix
         /// <summary>
         /// Indexed ILBO instances
         /// </summary>
-        private Dictionary<long, velleno_u_cdcnrev> m_oims_u_cdcnrev_Cyclic = new Dictionary<long, velleno_u_cdcnrev>();
-        private Dictionary<long, velleno_u_cdcnsrev> m_oims_u_cdcnsrev_Cyclic = new Dictionary<long, velleno_u_cdcnsrev>();
+        private Dictionary<long, velleno_u_cdcnrev> m_ovelleno_u_cdcnrev_Cyclic = new Dictionary<long, velleno_u_cdcnrev>();
+        private Dictionary<long, velleno_u_cdcnsrev> m_ovelleno_u_cdcnsrev_Cyclic = new Dictionary<long, velleno_u_cdcnsrev>();
         #endregion
 
         #region Constructor
@@ -61,18 +61,18 @@ namespace norbetix
                 switch (sILBOCode)
                 {
                     case "velleno_u_cdcnrev":
-						if(m_oims_u_cdcnrev == null)
+						if(m_ovelleno_u_cdcnrev == null)
 						{
-							m_oims_u_cdcnrev = new velleno_u_cdcnrev();
+							m_ovelleno_u_cdcnrev = new velleno_u_cdcnrev();
 						}
-						oILBO = m_oims_u_cdcnrev;
+						oILBO = m_ovelleno_u_cdcnrev;
 						break;
                     case "velleno_u_cdcnsrev":
-						if(m_oims_u_cdcnsrev == null)
+						if(m_ovelleno_u_cdcnsrev == null)
 						{
-							m_oims_u_cdcnsrev = new velleno_u_cdcnsrev();
+							m_ovelleno_u_cdcnsrev = new velleno_u_cdcnsrev();
 						}
-						oILBO = m_oims_u_cdcnsrev;
+						oILBO = m_ovelleno_u_cdcnsrev;
 						break;
                     default:
                         oILBO = base.GetILBO(sILBOCode);
@@ -102,17 +102,17 @@ namespace norbetix
                 switch (sILBOCode)
                 {
                     case "velleno_u_cdcnrev":
-						if( m_oims_u_cdcnrev != null )
+						if( m_ovelleno_u_cdcnrev != null )
 						{
-							m_oims_u_cdcnrev.Clear();
-							m_oims_u_cdcnrev = null;
+							m_ovelleno_u_cdcnrev.Clear();
+							m_ovelleno_u_cdcnrev = null;
 						}
 						break;
                     case "velleno_u_cdcnsrev":
-						if( m_oims_u_cdcnsrev != null )
+						if( m_ovelleno_u_cdcnsrev != null )
 						{
-							m_oims_u_cdcnsrev.Clear();
-							m_oims_u_cdcnsrev = null;
+							m_ovelleno_u_cdcnsrev.Clear();
+							m_ovelleno_u_cdcnsrev = null;
 						}
 						break;
                     default:
@@ -146,18 +146,18 @@ namespace norbetix
                 switch (sILBOCode)
                 {
                     case "velleno_u_cdcnrev":
-						if( ! m_oims_u_cdcnrev_Cyclic.ContainsKey(lILBOIndex - 1))
+						if( ! m_ovelleno_u_cdcnrev_Cyclic.ContainsKey(lILBOIndex - 1))
 						{
-							m_oims_u_cdcnrev_Cyclic.Add(lILBOIndex - 1, new velleno_u_cdcnrev());
+							m_ovelleno_u_cdcnrev_Cyclic.Add(lILBOIndex - 1, new velleno_u_cdcnrev());
 						}
-						oILBO = m_oims_u_cdcnrev_Cyclic[lILBOIndex - 1];
+						oILBO = m_ovelleno_u_cdcnrev_Cyclic[lILBOIndex - 1];
 						break;
                     case "velleno_u_cdcnsrev":
-						if( ! m_oims_u_cdcnsrev_Cyclic.ContainsKey(lILBOIndex - 1))
+						if( ! m_ovelleno_u_cdcnsrev_Cyclic.ContainsKey(lILBOIndex - 1))
 						{
-							m_oims_u_cdcnsrev_Cyclic.Add(lILBOIndex - 1, new velleno_u_cdcnsrev());
+							m_ovelleno_u_cdcnsrev_Cyclic.Add(lILBOIndex - 1, new velleno_u_cdcnsrev());
 						}
-						oILBO = m_oims_u_cdcnsrev_Cyclic[lILBOIndex - 1];
+						oILBO = m_ovelleno_u_cdcnsrev_Cyclic[lILBOIndex - 1];
 						break;
                     default:
                         oILBO = base.GetILBOEx(sILBOCode, lILBOIndex);
@@ -190,23 +190,23 @@ namespace norbetix
                     case "velleno_u_cdcnrev":
 						if(lILBOIndex > 0)
 						{
-							m_oims_u_cdcnrev_Cyclic[lILBOIndex - 1].Clear();
-							m_oims_u_cdcnrev_Cyclic.Remove(lILBOIndex - 1);
+							m_ovelleno_u_cdcnrev_Cyclic[lILBOIndex - 1].Clear();
+							m_ovelleno_u_cdcnrev_Cyclic.Remove(lILBOIndex - 1);
 						}
 						else
 						{
-							m_oims_u_cdcnrev_Cyclic.Clear();
+							m_ovelleno_u_cdcnrev_Cyclic.Clear();
 						}
 						break;
                     case "velleno_u_cdcnsrev":
 						if(lILBOIndex > 0)
 						{
-							m_oims_u_cdcnsrev_Cyclic[lILBOIndex - 1].Clear();
-							m_oims_u_cdcnsrev_Cyclic.Remove(lILBOIndex - 1);
+							m_ovelleno_u_cdcnsrev_Cyclic[lILBOIndex - 1].Clear();
+							m_ovelleno_u_cdcnsrev_Cyclic.Remove(lILBOIndex - 1);
 						}
 						else
 						{
-							m_oims_u_cdcnsrev_Cyclic.Clear();
+							m_ovelleno_u_cdcnsrev_Cyclic.Clear();
 						}
 						break;
                     default:

@@ -519,9 +519,9 @@ namespace norbetix
 		public override bool PerformTask(string sControlID, string sEventName, string sEventDetails, out string sTargetURL)
 		{
 			sTargetURL = string.Empty;
-			string strpopup = string.Empty;
-			string strEmployees = string.Empty;
-			string strEvent = string.Empty;
+			string sReportID = string.Empty;
+			string sReportParamValue = string.Empty;
+			string sReportPath = string.Empty;
 			long lSubscriptionID;
 			bool bstatus;
 			IDataBroker objDataBroker;
@@ -560,10 +560,10 @@ namespace norbetix
 
 						objContext.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
 						lSubscriptionID = objDataBroker.SubscribeLink("norbetix", "velleno_u_cdcnrev", "ezreports", "ezreports", "12429");
-						oReportCtrl.PopulateReportParameter((IILBO)this, "NCDCN", "norbetix", "velleno_u_cdcnrev", sEventDetails, ref strpopup, ref strEmployees, ref strEvent);
-						m_contxtreportid.SetControlValue("txtreportid", strpopup);
-						m_contxtreportparamvalue.SetControlValue("txtreportparamvalue", strEmployees);
-						m_contxtreportpath.SetControlValue("txtreportpath", strEvent);
+						oReportCtrl.PopulateReportParameter((IILBO)this, "NCDCN", "norbetix", "velleno_u_cdcnrev", sEventDetails, ref sReportID, ref sReportParamValue, ref sReportPath);
+						m_contxtreportid.SetControlValue("txtreportid", sReportID);
+						m_contxtreportparamvalue.SetControlValue("txtreportparamvalue", sReportParamValue);
+						m_contxtreportpath.SetControlValue("txtreportpath", sReportPath);
 						objDataBroker.SubscribeData(lSubscriptionID, "reportid", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "txtreportid", "txtreportid");
 						objDataBroker.SubscribeData(lSubscriptionID, "reportparamvalue", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "txtreportparamvalue", "txtreportparamvalue");
 						objDataBroker.SubscribeData(lSubscriptionID, "reportpath", FlowAttribute.INPUT, false, "velleno_u_cdcnrev", "txtreportpath", "txtreportpath");

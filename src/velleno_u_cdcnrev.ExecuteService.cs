@@ -30,7 +30,7 @@ namespace norbetix
         /// </param>
         protected override bool ExecuteService(string sServiceName) //AS PER STANDARDS
         {
-            string sServerDate = null;
+            string sOutContext = null;
             bool bServiceOutcome = true;
 			string sNextTask = null;// GLOBALIZATION STEP - START
             try
@@ -111,10 +111,10 @@ namespace norbetix
 				{ 
 					bServiceOutcome = oExecutor.ExecuteService(); 
 				}
-				sServerDate = oExecutor.GetLastOutMTD();
+				sOutContext = oExecutor.GetLastOutMTD();
                 if (bServiceOutcome) 
                 { 
-                    ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", sServerDate, sServiceName, sNextTask, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                    ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", sOutContext, sServiceName, sNextTask, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                 }
                 /// Call Ended in Core. 
 	            /// Invokes the Btn_End method of the sub class, if defined.
@@ -192,10 +192,10 @@ namespace norbetix
 				{ 
 					bServiceOutcome = oExecutor.ExecuteService(); 
 				}
-				sServerDate = oExecutor.GetLastOutMTD();
+				sOutContext = oExecutor.GetLastOutMTD();
                 if (bServiceOutcome) 
                 { 
-                    ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", sServerDate, sServiceName, @"tskstdscreeninit", m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                    ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", sOutContext, sServiceName, @"tskstdscreeninit", m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                 }
                 /// Call Ended in Core. 
 	            /// Invokes the Btn_End method of the sub class, if defined.
@@ -274,10 +274,10 @@ namespace norbetix
 				{ 
 					bServiceOutcome = oExecutor.ExecuteService(); 
 				}
-				sServerDate = oExecutor.GetLastOutMTD();
+				sOutContext = oExecutor.GetLastOutMTD();
                 if (bServiceOutcome) 
                 { 
-                    ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", sServerDate, sServiceName, @"tskstdscreeninit", m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                    ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", sOutContext, sServiceName, @"tskstdscreeninit", m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                 }
                 /// Call Ended in Core. 
 	            /// Invokes the Btn_End method of the sub class, if defined.
@@ -354,10 +354,10 @@ namespace norbetix
 				{ 
 					bServiceOutcome = oExecutor.ExecuteService(); 
 				}
-				sServerDate = oExecutor.GetLastOutMTD();
+				sOutContext = oExecutor.GetLastOutMTD();
                 if (bServiceOutcome) 
                 { 
-                    ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", sServerDate, sServiceName, sNextTask, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                    ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", sOutContext, sServiceName, sNextTask, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
                 }
                 /// Call Ended in Core. 
 	            /// Invokes the Btn_End method of the sub class, if defined.

@@ -32,7 +32,7 @@ namespace norbetix
 				if (bLink)
 					SetContextValue("ICT_DYNAMIC_EVENTNAME", string.Empty);
 
-				long hSession;
+				long lSubscriptionID;
 
 				IDataBroker dataBroker;
 				IScreenObjectLauncher screenLauncher;
@@ -49,7 +49,7 @@ namespace norbetix
 				{
 					case "tskstdezreport":
 						context.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
-						hSession = dataBroker.SubscribeLink("norbetix",
+						lSubscriptionID = dataBroker.SubscribeLink("norbetix",
                                       "velleno_u_cdcnrev",
 										"ezreports",
 										"ezreports",
@@ -58,9 +58,9 @@ namespace norbetix
 						this.m_contxtreportid.SetControlValue("txtreportid",sReportID);
 						this.m_contxtreportparamvalue.SetControlValue("txtreportparamvalue",sReportParamValue);
 						this.m_contxtreportpath.SetControlValue("txtreportpath",sReportPath);
-						dataBroker.SubscribeData(hSession,"reportid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportid","txtreportid");
-						dataBroker.SubscribeData(hSession,"reportparamvalue",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportparamvalue","txtreportparamvalue");
-						dataBroker.SubscribeData(hSession,"reportpath",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportpath","txtreportpath");
+						dataBroker.SubscribeData(lSubscriptionID,"reportid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportid","txtreportid");
+						dataBroker.SubscribeData(lSubscriptionID,"reportparamvalue",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportparamvalue","txtreportparamvalue");
+						dataBroker.SubscribeData(lSubscriptionID,"reportpath",FlowAttribute.INPUT,false,"velleno_u_cdcnrev","txtreportpath","txtreportpath");
 						reqState.SetTraversal("ezreports", "ezreports", "norbetix", "velleno_u_cdcnrev");
 						return screenLauncher.BeginLaunchScreenObject(cb, reqState);
 					case "cdcmainsndocumetr":
@@ -99,31 +99,31 @@ namespace norbetix
 						return BeginExecuteService(cb, reqState);
 					case "cdcmainsnaccounlk":
 						context.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
-						hSession = dataBroker.SubscribeLink("norbetix",
+						lSubscriptionID = dataBroker.SubscribeLink("norbetix",
                                       "velleno_u_cdcnrev",
 										"cdcnadddcn",
 										"cdcnaddaccinfomain",
 										"711");
-						dataBroker.SubscribeData(hSession,"guid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnguid","hdnguid");
-						dataBroker.SubscribeData(hSession,"hdnnotenumber",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdocumentno","dspdocumentno");
-						dataBroker.SubscribeData(hSession,"hdnnotetype",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdoctype","dspdoctype");
+						dataBroker.SubscribeData(lSubscriptionID,"guid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnguid","hdnguid");
+						dataBroker.SubscribeData(lSubscriptionID,"hdnnotenumber",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdocumentno","dspdocumentno");
+						dataBroker.SubscribeData(lSubscriptionID,"hdnnotetype",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdoctype","dspdoctype");
 						reqState.SetTraversal("cdcnadddcn", "cdcnaddaccinfomain", "norbetix", "velleno_u_cdcnrev");
 						return screenLauncher.BeginLaunchScreenObject(cb, reqState);
 					case "cdcmainsnviewaclk":
 						context.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
-						hSession = dataBroker.SubscribeLink("norbetix",
+						lSubscriptionID = dataBroker.SubscribeLink("norbetix",
                                       "velleno_u_cdcnrev",
 										"velleno_cdcnadddcn",
 										"velleno_cdcnaddaccmain",
 										"335055");
-						dataBroker.SubscribeData(hSession,"doctype",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdoctype","dspdoctype");
-						dataBroker.SubscribeData(hSession,"documentno",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdocumentno","dspdocumentno");
-						dataBroker.SubscribeData(hSession,"financebook",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspfinancebook","dspfinancebook");
-						dataBroker.SubscribeData(hSession,"guid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnguid","hdnguid");
-						dataBroker.SubscribeData(hSession,"hidden_control1",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnhidden_control1","hdnhidden_control1");
-						dataBroker.SubscribeData(hSession,"hidden_control2",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspschemecode","dspschemecode");
-						dataBroker.SubscribeData(hSession,"ouinstid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnouinstid","hdnouinstid");
-						dataBroker.SubscribeData(hSession,"purpose",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dsppurpose","dsppurpose");
+						dataBroker.SubscribeData(lSubscriptionID,"doctype",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdoctype","dspdoctype");
+						dataBroker.SubscribeData(lSubscriptionID,"documentno",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspdocumentno","dspdocumentno");
+						dataBroker.SubscribeData(lSubscriptionID,"financebook",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspfinancebook","dspfinancebook");
+						dataBroker.SubscribeData(lSubscriptionID,"guid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnguid","hdnguid");
+						dataBroker.SubscribeData(lSubscriptionID,"hidden_control1",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnhidden_control1","hdnhidden_control1");
+						dataBroker.SubscribeData(lSubscriptionID,"hidden_control2",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dspschemecode","dspschemecode");
+						dataBroker.SubscribeData(lSubscriptionID,"ouinstid",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "hdnouinstid","hdnouinstid");
+						dataBroker.SubscribeData(lSubscriptionID,"purpose",FlowAttribute.INPUT,false,"velleno_u_cdcnrev", "dsppurpose","dsppurpose");
 						reqState.SetTraversal("velleno_cdcnadddcn", "velleno_cdcnaddaccmain", "norbetix", "velleno_u_cdcnrev");
 						return screenLauncher.BeginLaunchScreenObject(cb, reqState);
 						
@@ -165,7 +165,7 @@ namespace norbetix
 				if (bLink)
 					SetContextValue("ICT_DYNAMIC_EVENTNAME", string.Empty);
 				VWResponseState objVWResponseState;
-				bool b = false;
+				bool bExecService = false;
 				IDataBroker dataBroker;
 				IScreenObjectLauncher screenLauncher;
 				IMessage msgInfo;
@@ -184,24 +184,24 @@ namespace norbetix
 						toURI = screenLauncher.EndLaunchScreenObject(ar);
 						return true;
 					case "cdcmainsndocumetr":
-						b = EndExecuteService(ar);
+						bExecService = EndExecuteService(ar);
 						if (bActEx)
 						{
-							objActEx.EndPerformTask_After_ExecuteService(ar, ref htContextItems, ref context, ref objSm, ref msgInfo , ref screenLauncher, ref dataBroker, ref b);
+							objActEx.EndPerformTask_After_ExecuteService(ar, ref htContextItems, ref context, ref objSm, ref msgInfo , ref screenLauncher, ref dataBroker, ref bExecService);
 						}
-						if (b == false)
+						if (bExecService == false)
 						{
 							return false;
 
 						}
 						return true;
 					case "cdcmainsnreveretr":
-						b = EndExecuteService(ar);
+						bExecService = EndExecuteService(ar);
 						if (bActEx)
 						{
-							objActEx.EndPerformTask_After_ExecuteService(ar, ref htContextItems, ref context, ref objSm, ref msgInfo , ref screenLauncher, ref dataBroker, ref b);
+							objActEx.EndPerformTask_After_ExecuteService(ar, ref htContextItems, ref context, ref objSm, ref msgInfo , ref screenLauncher, ref dataBroker, ref bExecService);
 						}
-						if (b == false)
+						if (bExecService == false)
 						{
 							return false;
 
@@ -238,7 +238,7 @@ namespace norbetix
 						else
 						{
 							if(bActEx)
-									objActEx.EndPerformTask_End(ar,ref htContextItems, ref context, ref objSm, ref msgInfo , ref screenLauncher, ref dataBroker, ref b);
+									objActEx.EndPerformTask_End(ar,ref htContextItems, ref context, ref objSm, ref msgInfo , ref screenLauncher, ref dataBroker, ref bExecService);
 
 							return true;
 						}
@@ -509,7 +509,7 @@ namespace norbetix
 		
 		public override bool PreProcess2()
         {
-			bool b = false;
+			bool bRetVal = false;
             try
             {				
 				if (bActEx)
@@ -521,7 +521,7 @@ namespace norbetix
 				Ramco.VW.RT.Web.Core.ISessionManager sessionManager = (Ramco.VW.RT.Web.Core.ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 				dataBroker = sessionManager.GetDataBroker();
 
-					b = ExecuteService("cdcrevsrinit");
+					bRetVal = ExecuteService("cdcrevsrinit");
 				
 				if (bActEx)
 				{
@@ -536,9 +536,9 @@ namespace norbetix
 				}
 
 				if(iEDKEIExists)
-					b = base.PreProcess2();
+					bRetVal = base.PreProcess2();
 
-				return b;
+				return bRetVal;
 				
 			}
             catch (Exception e)
@@ -583,7 +583,7 @@ namespace norbetix
 		#region End Methods
 		public override bool EndPreProcess2(IAsyncResult ar)
         {
-			bool b = false;
+			bool bRetVal = false;
             try
             {
 				
@@ -596,7 +596,7 @@ namespace norbetix
 				Ramco.VW.RT.Web.Core.ISessionManager sessionManager = (Ramco.VW.RT.Web.Core.ISessionManager)System.Web.HttpContext.Current.Session["SessionManager"];
 				dataBroker = sessionManager.GetDataBroker();
 
-					b = EndExecuteService(ar);
+					bRetVal = EndExecuteService(ar);
 
 				
 				if (bActEx)
@@ -614,7 +614,7 @@ namespace norbetix
 					objActEx.PreProcess2_End(ref htContextItems);
 				}
 
-				return b;
+				return bRetVal;
 				
 			}
             catch (Exception e)
@@ -631,7 +631,7 @@ namespace norbetix
 
 		public override bool PreProcess3()
         {
-			bool b = false;
+			bool bRetVal = false;
             try
             {				
 				if (bActEx)
@@ -639,7 +639,7 @@ namespace norbetix
 					objActEx.PreProcess3_Start(ref htContextItems);
 				}
 
-					b = ExecuteService("cdcrevsrfet");
+					bRetVal = ExecuteService("cdcrevsrfet");
 				
 				if (bActEx)
 				{
@@ -647,9 +647,9 @@ namespace norbetix
 				}
 
 				if(iEDKEIExists)
-					b = base.PreProcess3();
+					bRetVal = base.PreProcess3();
 
-				return b;
+				return bRetVal;
 				
 			}
             catch (Exception e)
@@ -694,7 +694,7 @@ namespace norbetix
 		#region End Methods
 		public override bool EndPreProcess3(IAsyncResult ar)
         {
-			bool b = false;
+			bool bRetVal = false;
             try
             {
 				
@@ -703,7 +703,7 @@ namespace norbetix
 					objActEx.PreProcess3_Start(ref htContextItems);
 				}
 
-					b = EndExecuteService(ar);
+					bRetVal = EndExecuteService(ar);
 
 				
 				if (bActEx)
@@ -712,7 +712,7 @@ namespace norbetix
 				}
 
 
-				return b;
+				return bRetVal;
 				
 			}
             catch (Exception e)

@@ -69,16 +69,16 @@ namespace norbetix
 
                     if (oDlink != null)
                     {
-                        System.Collections.Hashtable ilboTaskData = oDlink.GetIlboTasks("NCDCN", "norbetix", "velleno_u_cdcnrev",
+                        System.Collections.Hashtable htTasks = oDlink.GetIlboTasks("NCDCN", "norbetix", "velleno_u_cdcnrev",
                             ((object)context.GetContextValue("SCT_LOGINLANGID")).ToString(), string.Empty);
-                        if (ilboTaskData != null && ilboTaskData.Count > 0)
+                        if (htTasks != null && htTasks.Count > 0)
                         {
-                            string[] DTA = new string[ilboTaskData.Count + 1];
-                            ilboTaskData.Keys.CopyTo(DTA, 1);
-                            for (int DTACnt = DTA.Length, count = 1; count < DTACnt; count++)
+                            string[] arrKeys = new string[htTasks.Count + 1];
+                            htTasks.Keys.CopyTo(arrKeys, 1);
+                            for (int nLength = arrKeys.Length, count = 1; count < nLength; count++)
                             {
-                                this.m_conitk_select_link.AddListItem("itk_select_link_hv", count, DTA[count].ToString());
-                                this.m_conitk_select_link.AddListItem("itk_select_link", count, ilboTaskData[DTA[count]].ToString());
+                                this.m_conitk_select_link.AddListItem("itk_select_link_hv", count, arrKeys[count].ToString());
+                                this.m_conitk_select_link.AddListItem("itk_select_link", count, htTasks[arrKeys[count]].ToString());
                             }
                         }
                         System.Xml.XmlNode xmlTasksData = oDlink.GetIlboTaskData("NCDCN", "norbetix", "velleno_u_cdcnrev", 
