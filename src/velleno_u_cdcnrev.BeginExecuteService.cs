@@ -18,7 +18,7 @@ namespace norbetix
                 { objActEx.BeginExecuteService_Start(cb, reqState); }
                 ISessionManager objSessionManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];
                 IServiceExecutor sexec = objSessionManager.GetServiceExecutor();
-                if (((VWMsgRequest)reqState).ServiceName == "cdcrevsrdocume")
+                if (reqState.ServiceName == "cdcrevsrdocume")
                 {
                     sexec.SetExecutionContext("ncdcn", "cdcrevsrdocume", "norbetix", "velleno_u_cdcnrev");
                     sexec.SetSegmentContext("_hseg", "2", false, FlowAttribute.INOUT, false);
@@ -78,7 +78,7 @@ namespace norbetix
                         return sexec.BeginExecuteService(cb, reqState);
                     }
                 }
-                else if (((VWMsgRequest)reqState).ServiceName == "cdcrevsrfet")
+                else if (reqState.ServiceName == "cdcrevsrfet")
                 {
                     sexec.SetExecutionContext("ncdcn", "cdcrevsrfet", "norbetix", "velleno_u_cdcnrev");
                     sexec.SetSegmentContext("_hseg", "2", false, FlowAttribute.INOUT, false);
@@ -138,7 +138,7 @@ namespace norbetix
                         return sexec.BeginExecuteService(cb, reqState);
                     }
                 }
-                else if (((VWMsgRequest)reqState).ServiceName == "cdcrevsrinit")
+                else if (reqState.ServiceName == "cdcrevsrinit")
                 {
                     sexec.SetExecutionContext("ncdcn", "cdcrevsrinit", "norbetix", "velleno_u_cdcnrev");
                     sexec.SetSegmentContext("_hseg", "2", false, FlowAttribute.INPUT, false);
@@ -198,7 +198,7 @@ namespace norbetix
                         return sexec.BeginExecuteService(cb, reqState);
                     }
                 }
-                else if (((VWMsgRequest)reqState).ServiceName == "cdcrevsrrevere")
+                else if (reqState.ServiceName == "cdcrevsrrevere")
                 {
                     sexec.SetExecutionContext("ncdcn", "cdcrevsrrevere", "norbetix", "velleno_u_cdcnrev");
                     sexec.SetSegmentContext("_hseg", "2", false, FlowAttribute.INOUT, false);
@@ -274,7 +274,7 @@ namespace norbetix
             {
                 if (bActEx)
                 { objActEx.BeginExecuteService_ErrHdlr(cb, reqState, ref exp); }
-                FillMessageObject("velleno_u_cdcnrev : BeginExecuteService(sServiceName = \"" + ((VWMsgRequest)reqState).ServiceName + "\")", "ILBO0019", exp.Message);
+                FillMessageObject("velleno_u_cdcnrev : BeginExecuteService(sServiceName = \"" + reqState.ServiceName + "\")", "ILBO0019", exp.Message);
                 throw new Exception(exp.Message, exp);
             }
         } 

@@ -256,11 +256,11 @@ namespace norbetix
 				}
 				if(bCE)
 				{
-					return oCE.GetCEDataItem((IILBO)this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName,nInstance);
+					return oCE.GetCEDataItem(this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName,nInstance);
 				}
 				if(bLink)
 				{
-					return oDlink.GetDynamicLinkDataItem((IILBO)this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName,nInstance);
+					return oDlink.GetDynamicLinkDataItem(this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName,nInstance);
 				}
 				if(iEDKEIExists) { return base.GetDataItem(sLinkID, sDataItemName,nInstance); } return string.Empty;
 			}
@@ -285,11 +285,11 @@ namespace norbetix
 				}
 				if(bCE)
 				{
-					return oCE.GetCEDataItemIntstances((IILBO)this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName);
+					return oCE.GetCEDataItemIntstances(this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName);
 				}
 				if(bLink)
 				{
-					return oDlink.GetDynamicLinkDataItemIntstances((IILBO)this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName);
+					return oDlink.GetDynamicLinkDataItemIntstances(this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName);
 				}
 				if(iEDKEIExists) { return base.GetDataItemInstances(sLinkID, sDataItemName); } return 0;
 			}
@@ -475,11 +475,11 @@ namespace norbetix
 						if(iEDKEIExists) { base.SetDataItem(sLinkID, sDataItemName, nInstance, sValue); }
 						if(bCE)
 						{
-							oCE.SetCEDataItem((IILBO)this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName,nInstance,sValue);
+							oCE.SetCEDataItem(this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName,nInstance,sValue);
 						}
 						if(bLink)
 						{
-							oDlink.SetDynamicLinkDataItem((IILBO)this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName,nInstance,sValue);
+							oDlink.SetDynamicLinkDataItem(this,"norbetix","velleno_u_cdcnrev",sLinkID,sDataItemName,nInstance,sValue);
 						}
 						break;
 				}
@@ -560,7 +560,7 @@ namespace norbetix
 
 						objContext.SetContextValue("SCT_LASTTASK_TYPE", "LINK");
 						lSubscriptionID = objDataBroker.SubscribeLink("norbetix", "velleno_u_cdcnrev", "ezreports", "ezreports", "12429");
-						oReportCtrl.PopulateReportParameter((IILBO)this, "NCDCN", "norbetix", "velleno_u_cdcnrev", sEventDetails, ref sReportID, ref sReportParamValue, ref sReportPath);
+						oReportCtrl.PopulateReportParameter(this, "NCDCN", "norbetix", "velleno_u_cdcnrev", sEventDetails, ref sReportID, ref sReportParamValue, ref sReportPath);
 						m_contxtreportid.SetControlValue("txtreportid", sReportID);
 						m_contxtreportparamvalue.SetControlValue("txtreportparamvalue", sReportParamValue);
 						m_contxtreportpath.SetControlValue("txtreportpath", sReportPath);
@@ -661,7 +661,7 @@ namespace norbetix
 						sTargetURL = string.Empty;
 						if(bCE)
 						{
-							bResult = oCE.ExecuteCETask((IILBO)this, "norbetix", "velleno_u_cdcnrev",sControlID, sEventDetails, ref sTargetURL);
+							bResult = oCE.ExecuteCETask(this, "norbetix", "velleno_u_cdcnrev",sControlID, sEventDetails, ref sTargetURL);
 						}
 						else
 						{

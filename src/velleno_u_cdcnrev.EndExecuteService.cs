@@ -28,13 +28,13 @@ using T = Plf.Itk.Ramco.Callout.ITKConstants;
                 IServiceExecutor serviceExecutor = SessMan.GetServiceExecutor();
 
                 // Start of service specific code
-                if (((VWMsgRequest)objRqsState).ServiceName == "cdcrevsrdocume")
+                if (objRqsState.ServiceName == "cdcrevsrdocume")
                 {
                     if (bRes == true)
                         bRes = serviceExecutor.EndExecuteService(ar);
                     xmlOut = serviceExecutor.GetLastOutMTD();
                     if (bRes == true)
-                        ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", xmlOut, ((VWMsgRequest)objRqsState).ServiceName, objRqsState.TaskName, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", xmlOut, objRqsState.ServiceName, objRqsState.TaskName, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 
                     if (bActEx == true)
                     {
@@ -43,13 +43,13 @@ using T = Plf.Itk.Ramco.Callout.ITKConstants;
 
                     return bRes;
                 }
-                if (((VWMsgRequest)objRqsState).ServiceName == "cdcrevsrfet")
+                if (objRqsState.ServiceName == "cdcrevsrfet")
                 {
                     if (bRes == true)
                         bRes = serviceExecutor.EndExecuteService(ar);
                     xmlOut = serviceExecutor.GetLastOutMTD();
                     if (bRes == true)
-                        ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", xmlOut, ((VWMsgRequest)objRqsState).ServiceName, "tskstdscreeninit", m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", xmlOut, objRqsState.ServiceName, "tskstdscreeninit", m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 
                     if (bActEx == true)
                     {
@@ -58,13 +58,13 @@ using T = Plf.Itk.Ramco.Callout.ITKConstants;
 
                     return bRes;
                 }
-                if (((VWMsgRequest)objRqsState).ServiceName == "cdcrevsrinit")
+                if (objRqsState.ServiceName == "cdcrevsrinit")
                 {
                     if (bRes == true)
                         bRes = serviceExecutor.EndExecuteService(ar);
                     xmlOut = serviceExecutor.GetLastOutMTD();
                     if (bRes == true)
-                        ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", xmlOut, ((VWMsgRequest)objRqsState).ServiceName, "tskstdscreeninit", m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", xmlOut, objRqsState.ServiceName, "tskstdscreeninit", m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 
                     if (bActEx == true)
                     {
@@ -73,13 +73,13 @@ using T = Plf.Itk.Ramco.Callout.ITKConstants;
 
                     return bRes;
                 }
-                if (((VWMsgRequest)objRqsState).ServiceName == "cdcrevsrrevere")
+                if (objRqsState.ServiceName == "cdcrevsrrevere")
                 {
                     if (bRes == true)
                         bRes = serviceExecutor.EndExecuteService(ar);
                     xmlOut = serviceExecutor.GetLastOutMTD();
                     if (bRes == true)
-                        ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", xmlOut, ((VWMsgRequest)objRqsState).ServiceName, objRqsState.TaskName, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
+                        ctrlState.ProcessState("NCDCN", "norbetix", "velleno_u_cdcnrev", xmlOut, objRqsState.ServiceName, objRqsState.TaskName, m_conhdnhdnrt_stcontrol.GetControlValue("hdnhdnrt_stcontrol"));
 
                     if (bActEx == true)
                     {
@@ -100,7 +100,7 @@ using T = Plf.Itk.Ramco.Callout.ITKConstants;
                 {
                     objActEx.EndExecuteService_ErrHdlr(ref ar, ref ex);
                 }
-                FillMessageObject("velleno_u_cdcnrev : EndExecuteService(sServiceName = \"" + ((VWMsgRequest)objRqsState).ServiceName + "\")", "ILBO0019", ex.Message);
+                FillMessageObject("velleno_u_cdcnrev : EndExecuteService(sServiceName = \"" + objRqsState.ServiceName + "\")", "ILBO0019", ex.Message);
                 throw new Exception(ex.Message, ex);
             }
         }

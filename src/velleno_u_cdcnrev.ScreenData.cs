@@ -70,7 +70,7 @@ namespace norbetix
                     if (oDlink != null)
                     {
                         System.Collections.Hashtable htTasks = oDlink.GetIlboTasks("NCDCN", "norbetix", "velleno_u_cdcnrev",
-                            ((object)context.GetContextValue("SCT_LOGINLANGID")).ToString(), string.Empty);
+                            context.GetContextValue("SCT_LOGINLANGID").ToString(), string.Empty);
                         if (htTasks != null && htTasks.Count > 0)
                         {
                             string[] arrKeys = new string[htTasks.Count + 1];
@@ -82,7 +82,7 @@ namespace norbetix
                             }
                         }
                         System.Xml.XmlNode xmlTasksData = oDlink.GetIlboTaskData("NCDCN", "norbetix", "velleno_u_cdcnrev", 
-                            ((object)context.GetContextValue("SCT_LOGINLANGID")).ToString(), string.Empty);
+                            context.GetContextValue("SCT_LOGINLANGID").ToString(), string.Empty);
                         if (xmlTasksData != null)
                         {
                             System.Xml.XmlElement xmlElementDlink = nodeScreenInfo.OwnerDocument.CreateElement("dlink");

@@ -216,12 +216,12 @@ namespace norbetix
 
 		public void Clear()
 		{
-			if((object)ctrlState != null)
+			if(ctrlState != null)
 			{
 				ctrlState.Clear();
 				ctrlState = null;
 			}
-			if((object)oDlink != null)
+			if(oDlink != null)
 			{
 				oDlink.Clear();
 				oDlink = null;
@@ -484,97 +484,97 @@ namespace norbetix
 				switch(sControlID.ToLower())
 				{
 					case "txtreportid":
-						return (IControl)m_contxtreportid;
+						return m_contxtreportid;
 					case "txtreportparamvalue":
-						return (IControl)m_contxtreportparamvalue;
+						return m_contxtreportparamvalue;
 					case "txtreportpath":
-						return (IControl)m_contxtreportpath;
+						return m_contxtreportpath;
 					case "cmbcurrency":
-						return (IControl)m_concmbcurrency;
+						return m_concmbcurrency;
 					case "cmbdrcrnotetype":
-						return (IControl)m_concmbdrcrnotetype;
+						return m_concmbdrcrnotetype;
 					case "cmbfb":
-						return (IControl)m_concmbfb;
+						return m_concmbfb;
 					case "cmbgenerationtype":
-						return (IControl)m_concmbgenerationtype;
+						return m_concmbgenerationtype;
 					case "cmbnotetypeenn":
-						return (IControl)m_concmbnotetypeenn;
+						return m_concmbnotetypeenn;
 					case "cmbstatus":
-						return (IControl)m_concmbstatus;
+						return m_concmbstatus;
 					case "hdndocumenttype":
-						return (IControl)m_conhdndocumenttype;
+						return m_conhdndocumenttype;
 					case "hdnguid":
-						return (IControl)m_conhdnguid;
+						return m_conhdnguid;
 					case "hdnhdnrt_stcontrol":
-						return (IControl)m_conhdnhdnrt_stcontrol;
+						return m_conhdnhdnrt_stcontrol;
 					case "hdnhidden_control1":
-						return (IControl)m_conhdnhidden_control1;
+						return m_conhdnhidden_control1;
 					case "hdnhidden_control2":
-						return (IControl)m_conhdnhidden_control2;
+						return m_conhdnhidden_control2;
 					case "hdnhidden3":
-						return (IControl)m_conhdnhidden3;
+						return m_conhdnhidden3;
 					case "hdnhidden4":
-						return (IControl)m_conhdnhidden4;
+						return m_conhdnhidden4;
 					case "hdnouinstid":
-						return (IControl)m_conhdnouinstid;
+						return m_conhdnouinstid;
 					case "hdntimestamp":
-						return (IControl)m_conhdntimestamp;
+						return m_conhdntimestamp;
 					case "itk_date_01":
-						return (IControl)m_conitk_date_01;
+						return m_conitk_date_01;
 					case "itk_date_02":
-						return (IControl)m_conitk_date_02;
+						return m_conitk_date_02;
 					case "itk_datetime_01":
-						return (IControl)m_conitk_datetime_01;
+						return m_conitk_datetime_01;
 					case "itk_datetime_02":
-						return (IControl)m_conitk_datetime_02;
+						return m_conitk_datetime_02;
 					case "itk_longtext_01":
-						return (IControl)m_conitk_longtext_01;
+						return m_conitk_longtext_01;
 					case "itk_numeric_01":
-						return (IControl)m_conitk_numeric_01;
+						return m_conitk_numeric_01;
 					case "itk_numeric_02":
-						return (IControl)m_conitk_numeric_02;
+						return m_conitk_numeric_02;
 					case "itk_numeric_03":
-						return (IControl)m_conitk_numeric_03;
+						return m_conitk_numeric_03;
 					case "itk_numeric_04":
-						return (IControl)m_conitk_numeric_04;
+						return m_conitk_numeric_04;
 					case "itk_select_link":
-						return (IControl)m_conitk_select_link;
+						return m_conitk_select_link;
 					case "itk_text_01":
-						return (IControl)m_conitk_text_01;
+						return m_conitk_text_01;
 					case "itk_text_02":
-						return (IControl)m_conitk_text_02;
+						return m_conitk_text_02;
 					case "itk_text_03":
-						return (IControl)m_conitk_text_03;
+						return m_conitk_text_03;
 					case "itk_text_04":
-						return (IControl)m_conitk_text_04;
+						return m_conitk_text_04;
 					case "itk_text_05":
-						return (IControl)m_conitk_text_05;
+						return m_conitk_text_05;
 					case "mlmlsearchresults":
-						return (IControl)m_conmlmlsearchresults;
+						return m_conmlmlsearchresults;
 					case "txtdocumentamountto":
-						return (IControl)m_contxtdocumentamountto;
+						return m_contxtdocumentamountto;
 					case "txtnoteamountfrom":
-						return (IControl)m_contxtnoteamountfrom;
+						return m_contxtnoteamountfrom;
 					case "txtnotedatefrom":
-						return (IControl)m_contxtnotedatefrom;
+						return m_contxtnotedatefrom;
 					case "txtnotedateto":
-						return (IControl)m_contxtnotedateto;
+						return m_contxtnotedateto;
 					case "txtnotenumber":
-						return (IControl)m_contxtnotenumber;
+						return m_contxtnotenumber;
 					case "txtnotenumberfrom":
-						return (IControl)m_contxtnotenumberfrom;
+						return m_contxtnotenumberfrom;
 					case "txtnotenumberto":
-						return (IControl)m_contxtnotenumberto;
+						return m_contxtnotenumberto;
 					case "txtuseridentity":
-						return (IControl)m_contxtuseridentity;
+						return m_contxtuseridentity;
 					case "plfrt_glv_ctrlpublish":
-						return (IControl)plfrt_glv_ctrlpublish;
+						return plfrt_glv_ctrlpublish;
 					case "rvwrt_cctxt_component":
-						return (IControl)m_conrvwrt_cctxt_component;
+						return m_conrvwrt_cctxt_component;
 					case "rvwrt_cctxt_ou":
-						return (IControl)m_conrvwrt_cctxt_ou;
+						return m_conrvwrt_cctxt_ou;
 					case "rvwrt_lctxt_ou":
-						return (IControl)m_conrvwrt_lctxt_ou;
+						return m_conrvwrt_lctxt_ou;
 				default:
 				if(base.iEDKEIExists)
 				{
@@ -740,7 +740,7 @@ namespace norbetix
 				ISessionManager oSessionMgr =  (ISessionManager)HttpContext.Current.Session["SessionManager"];
 				IDataBroker oDataBroker = oSessionMgr.GetDataBroker();
 				IScreenObjectLauncher oSOL = oSessionMgr.GetScreenObjectLauncher();
-				IMessage oMsgObj = (IMessage)oSessionMgr.GetMessageObject();
+				IMessage oMsgObj = oSessionMgr.GetMessageObject();
 				IReportManager _oRptManager = (IReportManager)oSessionMgr.GetContextObject();
 				IContext oContext = oSessionMgr.GetContextObject();
 				switch(sEventName)
@@ -917,7 +917,7 @@ namespace norbetix
 				ISessionManager oSessionMgr =  (ISessionManager)HttpContext.Current.Session["SessionManager"];
 				IDataBroker oDataBroker = oSessionMgr.GetDataBroker();
 				IScreenObjectLauncher oSOL = oSessionMgr.GetScreenObjectLauncher();
-				IMessage oMsgObj = (IMessage)oSessionMgr.GetMessageObject();
+				IMessage oMsgObj = oSessionMgr.GetMessageObject();
 				IReportManager _oRptManager = (IReportManager)oSessionMgr.GetContextObject();
 				IContext oContext = oSessionMgr.GetContextObject();
 				switch(reqState.TaskName)
@@ -1053,7 +1053,7 @@ namespace norbetix
 				ISessionManager oSessionMgr =  (ISessionManager)HttpContext.Current.Session["SessionManager"];
 				IDataBroker oDataBroker = oSessionMgr.GetDataBroker();
 				IScreenObjectLauncher oSOL = oSessionMgr.GetScreenObjectLauncher();
-				IMessage oMsgObj = (IMessage)oSessionMgr.GetMessageObject();
+				IMessage oMsgObj = oSessionMgr.GetMessageObject();
 				IReportManager _oRptManager = (IReportManager)oSessionMgr.GetContextObject();
 				IContext oContext = oSessionMgr.GetContextObject();
 				vwrs =  vwar.ResponseState;
@@ -1314,7 +1314,7 @@ namespace norbetix
 		{
 			try
 			{
-				if((object)ctrlState != null)
+				if(ctrlState != null)
 				{
 					ctrlState.Clear();
 				}
@@ -1638,7 +1638,7 @@ namespace norbetix
 				IContext oContext =  oSessMgr.GetContextObject();
 				IAuthorizedActivitiesAndOULists oGlobVar =  oSessMgr.GetAuthorizedInfoObject();
 				nodeScreen = xDoc.CreateElement("ii");
-                nodeScreenInfo.AppendChild ((XmlNode)nodeScreen);
+                nodeScreenInfo.AppendChild (nodeScreen);
                 nodeScreen.SetAttribute("dst","0");                                    
                 oContext.SetContextValue("SCT_SETPAGE_STATUS","0");
 				if(sTabName == string.Empty)
@@ -1685,9 +1685,9 @@ namespace norbetix
 					}
 				}
 				nodeTableInfo = xDoc.CreateElement("dti");
-                nodeScreenInfo.AppendChild ((XmlNode)nodeTableInfo);
+                nodeScreenInfo.AppendChild (nodeTableInfo);
 				nodeControlInfo = xDoc.CreateElement("ci");
-                nodeScreenInfo.AppendChild ((XmlNode)nodeControlInfo);  
+                nodeScreenInfo.AppendChild (nodeControlInfo);  
 				ctrlState.UpdateTaskDataState("velleno_u_cdcnsrev", sTabName, string.Empty, "USER",  ref nodeScreenInfo);
 				string sTab = sTabName.ToLower(); 
 				switch(sTab)
@@ -1748,7 +1748,7 @@ namespace norbetix
 							{
 								XmlElement calloutnode  = nodeScreenInfo.OwnerDocument.CreateElement("callout");
 								calloutnode.SetAttribute("enabled",bClientEx.ToString());   
-								nodeScreenInfo.AppendChild((XmlNode)calloutnode);
+								nodeScreenInfo.AppendChild(calloutnode);
 							}
 							//Fetching language specific content
 							string sContent=string.Empty; 
@@ -1761,7 +1761,7 @@ namespace norbetix
 							}
 							XmlElement nodeST = nodeScreenInfo.OwnerDocument.CreateElement("st");
 							nodeST.InnerXml = sContent;
-							nodeScreenInfo.AppendChild((XmlNode)nodeST);
+							nodeScreenInfo.AppendChild(nodeST);
 							//To add Glossary Tags
 							string sGlossaryContent=string.Empty; 
 							Glossary oGlossary = new Glossary();
@@ -1771,7 +1771,7 @@ namespace norbetix
 							{
 								XmlElement nodeGlossary = nodeScreenInfo.OwnerDocument.CreateElement("glossary");
 								nodeGlossary.InnerXml = sGlossaryContent;
-								nodeScreenInfo.AppendChild((XmlNode)nodeGlossary);
+								nodeScreenInfo.AppendChild(nodeGlossary);
 							}
 							//Control Extensions Xml Data
 							string sIconXml = string.Empty;
@@ -1780,7 +1780,7 @@ namespace norbetix
 							{
 								XmlElement nodeCEs = nodeScreenInfo.OwnerDocument.CreateElement("controlextensions");
 								nodeCEs.InnerXml = sIconXml;
-								nodeScreenInfo.AppendChild((XmlNode)nodeCEs);
+								nodeScreenInfo.AppendChild(nodeCEs);
 							}
 							//Get declarative data driven tasks  XML
 							string sDDTXML = string.Empty;
@@ -1789,7 +1789,7 @@ namespace norbetix
 								{
 									XmlElement nodeDDT = nodeScreenInfo.OwnerDocument.CreateElement("ddt");
 									nodeDDT.InnerXml = sDDTXML;
-									nodeScreenInfo.AppendChild((XmlNode)nodeDDT);
+									nodeScreenInfo.AppendChild(nodeDDT);
 								}
 							//Render Dynamic client event details
 							string sDCEXml = string.Empty;
@@ -1800,7 +1800,7 @@ namespace norbetix
 							{
 								XmlElement nodeDCEs = nodeScreenInfo.OwnerDocument.CreateElement("dce");
 								nodeDCEs.InnerXml = sDCEXml;
-								nodeScreenInfo.AppendChild((XmlNode)nodeDCEs);
+								nodeScreenInfo.AppendChild(nodeDCEs);
 							}
 						}
 						catch(System.Exception)
@@ -1847,7 +1847,7 @@ namespace norbetix
 				XmlDocument xDoc = nodeScreenInfo.OwnerDocument;
 				XmlElement nodeControlInfo;  
 				nodeControlInfo = xDoc.CreateElement("ci");
-                nodeScreenInfo.AppendChild ((XmlNode)nodeControlInfo);     
+                nodeScreenInfo.AppendChild (nodeControlInfo);     
 				ctrlState.UpdateTaskDataState("velleno_u_cdcnsrev", sTabName, sTaskName, "USER",  ref nodeScreenInfo);
 				string sTab = sTabName.ToLower(); 
 				switch(sTab)
@@ -2519,7 +2519,7 @@ namespace norbetix
 						objActEx.FillMessageObject(sMethod, sErrNumber, sErrMessage);
 				}
 				ISessionManager oSessionMgr = (ISessionManager)HttpContext.Current.Session["SessionManager"];
-				IMessage oMsgObj = (IMessage)oSessionMgr.GetMessageObject();
+				IMessage oMsgObj = oSessionMgr.GetMessageObject();
 				oMsgObj.AddMessage(sErrNumber,sErrMessage,sMethod, string .  Empty,"5");
 			}
 			catch(System.Exception ){}
