@@ -32,7 +32,7 @@ namespace norbetix
         {
             string sOutContext = null;
             bool bServiceOutcome = true;
-			string sNextTask = null;// GLOBALIZATION STEP - START
+			string sNextTask = null;
             try
             {
 				/// Call Started in Core. 
@@ -41,7 +41,6 @@ namespace norbetix
 	            { 
                 	objActEx.ExecuteService_Start(ref sServiceName);
 				}
-				// GLOBALIZATION STEP - END
 				
                 ISessionManager objSessionManager = (ISessionManager)HttpContext.Current.Session["SessionManager"];                    
                 IServiceExecutor oExecutor = objSessionManager.GetServiceExecutor();                   
@@ -387,11 +386,9 @@ namespace norbetix
 			}
             catch (Exception oException)
             {
-                //added for globalization - start
                 if (bActEx) {
                    objActEx.ExecuteService_ErrHdlr(ref sServiceName, ref oException);
                 }
-                //added for globalization - end
                 FillMessageObject("velleno_u_cdcnrev" + " : ExecuteService(sServiceName = \"" + sServiceName + "\")", "ILBO0019", oException.Message);
                 throw new Exception(oException.Message, oException);
             }

@@ -64,7 +64,7 @@ namespace norbetix
 						reqState.SetTraversal("ezreports", "ezreports", "norbetix", "velleno_u_cdcnrev");
 						return screenLauncher.BeginLaunchScreenObject(cb, reqState);
 					case "cdcmainsndocumetr":
-						context.SetContextValue("SCT_LASTTASK_TYPE", "TRANS"); // ISSUE : Added SCT_LASTTASK_TYPE
+						context.SetContextValue("SCT_LASTTASK_TYPE", "TRANS");
 						if (bActEx)
 						{
 							objActEx.BeginPerformTask_After_Context(cb, reqState,ref htContextItems, ref context, ref objSm, ref msgInfo , ref screenLauncher, ref dataBroker);
@@ -81,7 +81,7 @@ namespace norbetix
 									
 						return BeginExecuteService(cb, reqState);
 					case "cdcmainsnreveretr":
-						context.SetContextValue("SCT_LASTTASK_TYPE", "TRANS"); // ISSUE : Added SCT_LASTTASK_TYPE
+						context.SetContextValue("SCT_LASTTASK_TYPE", "TRANS");
 						if (bActEx)
 						{
 							objActEx.BeginPerformTask_After_Context(cb, reqState,ref htContextItems, ref context, ref objSm, ref msgInfo , ref screenLauncher, ref dataBroker);
@@ -153,9 +153,6 @@ namespace norbetix
 			Ramco.VW.RT.AsyncResult.VWAsyncResult asyncResult = ar as Ramco.VW.RT.AsyncResult.VWAsyncResult;
 
             VWRequestState reqState = asyncResult.AsyncState as VWRequestState;
-			string sReportID = string.Empty;
-			string sReportParamValue = string.Empty;
-			string sReportPath = string.Empty;
 			try
             {
 
@@ -256,7 +253,7 @@ namespace norbetix
         #endregion End Methods
 
     
-		 #region UpdatedScreenData
+		 #region UpdateScreenData
         public override void UpdateScreenData(string sTabName, XmlNode nodeScreenInfo)
         {
 
@@ -459,7 +456,7 @@ namespace norbetix
             }
         }
 
-        #endregion UpdatedScreenData
+        #endregion UpdateScreenData
 
 	    #region PreProcess
         public override bool PreProcess1()

@@ -32,7 +32,6 @@ namespace norbetix
                 }
 
                 System.Xml.XmlDocument document = nodeScreenInfo.OwnerDocument;
-                System.Xml.XmlDocument xmlDocument1 = new System.Xml.XmlDocument();
                 System.Xml.XmlElement xmlElement;
                 Ramco.VW.RT.Web.Core.IContext context;
                 Ramco.VW.RT.Web.Core.IAuthorizedActivitiesAndOULists authorizedActivitiesAndOULists;
@@ -224,7 +223,7 @@ namespace norbetix
                             nodeScreenInfo.AppendChild(ceElement);
                         }
 
-                        //Control Extension(CE) Do_Do_Task
+                        //Data Driven Task (DDT)
                         string ceBlockTask = string.Empty;
                         ceBlockTask = this.oDDTask.GetDDTDetails("1", "NCDCN", "norbetix", "velleno_u_cdcnrev");
 
@@ -292,8 +291,6 @@ namespace norbetix
         /// </param>
         public override void GetTaskData(string sTabName, string sTaskName, System.Xml.XmlNode nodeScreenInfo)
         {
-            string bTrans = string.Empty;
-            System.Xml.XmlDocument xmlDocument1 = new System.Xml.XmlDocument();
 
             try
             {

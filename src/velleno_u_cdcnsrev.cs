@@ -1033,9 +1033,6 @@ namespace norbetix
 			VWAsyncResult vwar = (VWAsyncResult)ar;
 			VWRequestState reqState = (VWRequestState)vwar.AsyncState;
 			string sTargtURL = string.Empty;
-			string sReportId = string.Empty;
-			string sReportParam = string.Empty;
-			string sReportPath = string.Empty;
 			try
 			{
 				if(bCE)
@@ -1632,7 +1629,6 @@ namespace norbetix
 					objActEx.GetScreenData_Start(ref sTabName, ref nodeScreenInfo, ref htContextItems);
 				}
 				XmlDocument xDoc = nodeScreenInfo.OwnerDocument;
-				XmlDocument xDoc1 = new XmlDocument();
 				XmlElement nodeScreen,nodeTableInfo,nodeControlInfo;
 				ISessionManager oSessMgr =  (ISessionManager)HttpContext.Current.Session["SessionManager"];
 				IContext oContext =  oSessMgr.GetContextObject();
@@ -1833,8 +1829,6 @@ namespace norbetix
 		  
 		public override void GetTaskData(string sTabName, string sTaskName, XmlNode nodeScreenInfo)
 		{
-			string sCurrTaskName = string.Empty;
-			XmlDocument xDoc1 = new XmlDocument();
 			try
 			{
 				if(bActEx)
