@@ -123,7 +123,7 @@ namespace norbetix.example
 
         private VWRequestState NewRequest(string sTask)
         {
-            Session.Request = new VWMsgRequest { TaskName = sTask, Control = sTask, EventName = sTask, EventDetails = string.Empty };
+            Session.Request = new VWRequestState { TaskName = sTask, Control = sTask, EventName = sTask, EventDetails = string.Empty };
             return Session.Request;
         }
 

@@ -23,8 +23,6 @@ namespace Ramco.VW.RT.State
         }
     }
 
-    public class VWMsgRequest : VWRequestState { }
-
     public class VWResponseState
     {
         public string TargetURL { get; set; }
